@@ -14,8 +14,8 @@ namespace ModuleInterface
         [ImportMany]
         IControl[] tempControls;
 
-        private List<IControl> c;
-        public List<IControl> IControls { get => c; set => c = value; }
+        private List<IControl> iControls;
+        public List<IControl> IControls { get => iControls; set => iControls = value; }
 
         /// <summary>
         /// Every call rescans the application folder and recomposes, so tempControls is replaced by
